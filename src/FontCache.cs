@@ -44,7 +44,7 @@ namespace PocketDaily
 			if(Family.Length > 32) {
 				Family = Family.Substring(0, 32);
 			}
-			Marshal.Copy(Family.ToCharArray(), 0, (IntPtr) ((int) Ptr + 28), Family.Length);
+			Marshal.Copy(Family.ToCharArray(), 0, (IntPtr) ((long) Ptr + 28), Family.Length);
 			Ret = Win32.CreateFontIndirect(Ptr);
 			Marshal.PtrToStructure(Ptr, LogFont);
 			Win32.LocalFree(Ptr);
