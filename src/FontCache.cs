@@ -85,7 +85,7 @@ namespace PocketDaily
 
 		public class FontVariation {
 
-			private const int MaxSize = 15;
+			private const int MaxSize = 16;
 
 			public IntPtr this[FontStyle style] {
 				get {

@@ -192,7 +192,7 @@ namespace PocketDaily
 
 			// If no item text matches, SelectedIndex stays unset and the box keeps its designer
 			// text.
-			for (int i = 0; i < updownFrequency.Items.Count - 1; i++)
+			for (int i = 0; i < updownFrequency.Items.Count; i++)
 			{
 				if (updownFrequency.Items[i].ToString() == Global.AutomaticUpdateFrequency)
 				{

@@ -21,5 +21,14 @@ namespace PocketDaily.Tests
 			Assert.Equal(1, font.lfItalic);
 			Assert.Equal("Tahoma", Marshal.PtrToStringUni(new IntPtr(bold.ToInt64() + 28)));
 		}
+
+		[Fact]
+		public void EveryStyleHasItsOwnSlot()
+		{
+			FontStyle all = FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout;
+			IntPtr font = FontCache.CreateFont("Tahoma", 8f, all);
+			Assert.NotEqual(IntPtr.Zero, font);
+			Assert.Equal(font, FontCache.CreateFont("Tahoma", 8f, all));
+		}
 	}
 }

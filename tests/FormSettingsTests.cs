@@ -45,5 +45,18 @@ namespace PocketDaily.Tests
 			Assert.False(form.automaticUpdate);
 			Assert.Equal("30 minutes", form.automaticUpdateFrequency);
 		}
+
+		[Fact]
+		public void LastFrequencyIsMatchedAndBlankFallsBackToIt()
+		{
+			FormSettings form = Show(false, "15 minutes");
+			DomainUpDown frequency = (DomainUpDown) Find(form, "15 minutes");
+			frequency.DownButton();
+			Assert.Equal("15 minutes", frequency.Text);
+
+			frequency.Text = " ";
+			form.Close();
+			Assert.Equal("15 minutes", form.automaticUpdateFrequency);
+		}
 	}
 }
