@@ -20,7 +20,7 @@ namespace PocketDaily
 			uint[] key_ = FormatKey(Key);
 			if (Data.Length % 2 != 0) { Data += '\0'; } // pad to even boundary
 
-			byte[] clear = System.Text.ASCIIEncoding.ASCII.GetBytes(Data);
+			char[] clear = Data.ToCharArray();
 			string cipher = string.Empty;
 			uint[] v_ = new uint[2];
 			
@@ -43,7 +43,7 @@ namespace PocketDaily
 			int idx = 0;
 
 			uint[] v_ = new uint[2];
-			byte[] clear = new byte[(Data.Length / 8) * 2];
+			char[] clear = new char[(Data.Length / 8) * 2];
 
 			for(int i = 0; i < Data.Length; i += 8)
 			{
@@ -52,11 +52,11 @@ namespace PocketDaily
 
 				decode(v_, key_);
 
-				clear[idx++] = (byte)(v_[0]);
-				clear[idx++] = (byte)(v_[1]);
+				clear[idx++] = (char)(v_[0]);
+				clear[idx++] = (char)(v_[1]);
 			}
 
-			string ret = System.Text.ASCIIEncoding.ASCII.GetString(clear, 0, clear.Length);
+			string ret = new string(clear);
 			if (ret[ret.Length - 1] == '\0') { ret = ret.Substring(0, ret.Length - 1); }
 			
 			return ret;

@@ -41,6 +41,7 @@ namespace PocketDaily
 			
 			IntPtr Ptr = Win32.LocalAlloc(64, 92);
 			Marshal.StructureToPtr(LogFont, Ptr, false);
+			string Requested = Family;
 			if(Family.Length > 32) {
 				Family = Family.Substring(0, 32);
 			}
@@ -49,7 +50,7 @@ namespace PocketDaily
 			Marshal.PtrToStructure(Ptr, LogFont);
 			Win32.LocalFree(Ptr);
 
-			FontCache.Cache[Family][Size][Style] = Ret;
+			FontCache.Cache[Requested][Size][Style] = Ret;
 
 			return Ret;
 		}
